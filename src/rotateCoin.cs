@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class rotateCoin : MonoBehaviour
+{
+	private void Start()
+	{
+	}
+
+	private void Update()
+	{
+		// Turns 10 degrees per frame, so spin speed follows frame rate.
+		base.gameObject.transform.Rotate(0f, 10f, 0f);
+	}
+
+	private void OnTriggerEnter(Collider obj)
+	{
+		// flag limits collection to one pickup.
+		if (obj.gameObject.tag == "Player" && this.flag)
+		{
+			base.gameObject.SetActive(false);
+			this.coinSound.SetActive(true);
+			base.Invoke("myFun", 0.7f);
+			this.flag = false;
+		}
+	}
+
+	private void myFun()
+	{
+		this.coinSound.SetActive(false);
+	}
+
+	public GameObject coinSound;
+
+	public bool flag = true;
+}
