@@ -279,8 +279,8 @@ public class objectiveScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each letter waits one frame and then 0.05 s. "Reach to finish line avoiding the obstacles."
-	/// has 44 letters, so it takes at least 44 × 0.05 = 2.2 s.
+	/// Each letter waits one frame and then letterPause (0.05 s by default). "Reach to finish line
+	/// avoiding the obstacles." has 44 letters, so at 0.05 s it takes at least 44 × 0.05 = 2.2 s.
 	/// </summary>
 	IEnumerator TypeText() {
 
@@ -290,7 +290,7 @@ public class objectiveScript : MonoBehaviour {
 				i++;
 				yield return 0;
 
-				yield return new WaitForSeconds (0.05f);
+				yield return new WaitForSeconds (letterPause);
 
 
 		}

@@ -68,6 +68,16 @@ public class JobTests {
 		Assert.DoesNotContain ("object ObjectivePanel", shown [2]);
 		Assert.Contains ("text GoalCountdown: 3", shown [2]);
 		Assert.Contains ("object Joystick", shown [3]);
+
+		// The goal types at the letterPause set on the script: at 0.2 s it is still typing after 3 s.
+		Engine.buildScene = Scenes.Build;
+		Engine.LoadScene ("Level1");
+		objectiveScript goal = Engine.scene.Select (obj => obj.GetComponent<objectiveScript> ()).First (script => script != null);
+		goal.letterPause = 0.2f;
+		for (int n = 0; n < 150; n++)
+			Engine.Frame ();
+		Assert.StartsWith ("Reach the", goal.textComp.text);
+		Assert.NotEqual ("Reach the end of the track.", goal.textComp.text);
 	}
 
 	[Fact]
