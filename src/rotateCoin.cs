@@ -9,7 +9,7 @@ public class rotateCoin : MonoBehaviour
 	private void Update()
 	{
 		// Turns 10 degrees per frame, so spin speed follows frame rate.
-		base.gameObject.transform.Rotate(0f, 10f, 0f);
+		gameObject.transform.Rotate(0f, 10f, 0f);
 	}
 
 	private void OnTriggerEnter(Collider obj)
@@ -17,9 +17,9 @@ public class rotateCoin : MonoBehaviour
 		// flag limits collection to one pickup.
 		if (obj.gameObject.tag == "Player" && this.flag)
 		{
-			base.gameObject.SetActive(false);
+			gameObject.SetActive(false);
 			this.coinSound.SetActive(true);
-			base.Invoke("myFun", 0.7f);
+			Invoke("myFun", 0.7f);
 			this.flag = false;
 		}
 	}
