@@ -16,13 +16,13 @@ public class buttonSoundOff : MonoBehaviour {
 
 	void Update () {
 		if(this.gameObject.activeInHierarchy && flag == true){
-			Invoke("myFun",0.5f);
+			Invoke("hide",0.5f);
 			flag = false;
 		}
 
 	}
 
-	void myFun(){
+	void hide(){
 
 		this.gameObject.SetActive(false);
 	}

@@ -31,7 +31,7 @@ public class characterOnOffScr : MonoBehaviour {
 			flag = false;
 			a = 1;
 
-			Invoke("do1",2);
+			Invoke("collectPlayers",2);
 
 		}
 
@@ -77,7 +77,7 @@ public class characterOnOffScr : MonoBehaviour {
 	
 	}
 
-	void do1 (){
+	void collectPlayers (){
 
 			// FindGameObjectsWithTag returns only active objects, so models that are inactive at
 			// this moment are never collected.

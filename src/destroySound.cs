@@ -6,7 +6,7 @@ public class destroySound : MonoBehaviour {
 	/// Anything on this object lasts only about 0.1 s after Start.
 	/// </summary>
 	void Start () {
-		Invoke ("myFun", 0.1f);
+		Invoke ("destroySelf", 0.1f);
 	}
 	
 
@@ -14,7 +14,7 @@ public class destroySound : MonoBehaviour {
 	
 	}
 
-	void myFun(){
+	void destroySelf(){
 
 		Destroy (this.gameObject);
 	}

@@ -20,7 +20,7 @@ public class modeSelectionScript : MonoBehaviour {
         buttonSound.SetActive(true);
         // Turns the click sound object off again after half a second so it can play on the next
         // click.
-        Invoke("do1", .5f);
+        Invoke("stopButtonSound", .5f);
         modeCanvas.SetActive(false);
         characterSelectionCanvas.SetActive(true);
         // levelScript reads this string to choose the scene, so it must match exactly.
@@ -29,7 +29,7 @@ public class modeSelectionScript : MonoBehaviour {
     public void industrial()
     {
         buttonSound.SetActive(true);
-        Invoke("do1", .5f);
+        Invoke("stopButtonSound", .5f);
         modeCanvas.SetActive(false);
         characterSelectionCanvas.SetActive(true);
         PlayerPrefs.SetString("Mode", "Industrial");
@@ -37,7 +37,7 @@ public class modeSelectionScript : MonoBehaviour {
     public void freeRun()
     {
         buttonSound.SetActive(true);
-        Invoke("do1", .5f);
+        Invoke("stopButtonSound", .5f);
         modeCanvas.SetActive(false);
         characterSelectionCanvas.SetActive(true);
         PlayerPrefs.SetString("Mode", "Free Run");
@@ -45,11 +45,11 @@ public class modeSelectionScript : MonoBehaviour {
     public void back()
     {
         buttonSound.SetActive(true);
-        Invoke("do1", .5f);
+        Invoke("stopButtonSound", .5f);
         modeCanvas.SetActive(false);
         mainMenuCanvas.SetActive(true);
     }
-    void do1()
+    void stopButtonSound()
     {
         buttonSound.SetActive(false);
     }

@@ -19,12 +19,12 @@ public class rotateCoin : MonoBehaviour
 		{
 			gameObject.SetActive(false);
 			this.coinSound.SetActive(true);
-			Invoke("myFun", 0.7f);
+			Invoke("stopCoinSound", 0.7f);
 			this.flag = false;
 		}
 	}
 
-	private void myFun()
+	private void stopCoinSound()
 	{
 		this.coinSound.SetActive(false);
 	}

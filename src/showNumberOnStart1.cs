@@ -13,7 +13,7 @@ public class showNumberOnStart1 : MonoBehaviour {
 		
 		goText.text = "3";
 		
-		Invoke ("myFun", 1);
+		Invoke ("showTwo", 1);
 		joyStick.SetActive (false);
 	}
 	
@@ -21,26 +21,26 @@ public class showNumberOnStart1 : MonoBehaviour {
 		
 	}
 	
-	void myFun (){
+	void showTwo (){
 		
 		goText.text = "2";
-		Invoke ("myFun2", 1);
+		Invoke ("showOne", 1);
 		
 	}
 	
-	void myFun2(){
+	void showOne(){
 		
 		goText.text = "1";
-		Invoke ("myFun3", 1);
+		Invoke ("showGo", 1);
 	}
 	
-	void myFun3(){
+	void showGo(){
 		
 		goText.text = "Go!";
-		Invoke ("myFun4", 1);
+		Invoke ("hideGo", 1);
 	}
 	
-	void myFun4(){
+	void hideGo(){
 		
 		goText.gameObject.SetActive (false);
 		joyStick.SetActive (true);

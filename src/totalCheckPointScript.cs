@@ -71,12 +71,12 @@ public class totalCheckPointScript : MonoBehaviour {
 			PlayerPrefs.SetInt ("myScore", PlayerPrefs.GetInt ("myScore") + 1000);
 			
 			completeText.SetActive (true);
-			Invoke ("myFun", 3);
+			Invoke ("completeLevel", 3);
 			flag = false;
 		}
 	}
 
-	void myFun (){
+	void completeLevel (){
 
 		statScript.complete ();
 	}
