@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// One test for each job of ../shared/JOBS.md, run through the example.
+// One test for each job the game offers, run through the example.
 public class JobTests {
 
 	[Fact]
